@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class lastFight : MonoBehaviour {
+	public static int SpiderHealth;
+}
