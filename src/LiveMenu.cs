@@ -429,9 +429,9 @@ public class LiveMenu : MonoBehaviour {
         else if(PlayerPrefs.GetString("LEVEL9").Equals("true"))
             level8clear.SetActive(true);
         
-        if (PlayerPrefs.GetString ("LEVEL9") == "false") {
-            level9lock.SetActive (true);
-            level9.SetActive (false);
+        if (PlayerPrefs.GetString ("LEVEL10") == "false") {
+            level10lock.SetActive (true);
+            level10.SetActive (false);
         } else if (PlayerPrefs.GetString ("LEVEL10") == "true") {
             level10lock.SetActive (false);
             level9clear.SetActive(true);
