@@ -128,6 +128,10 @@ public static class Host
 	static void Show(string name)
 	{
 		GameObject o = Engine.scene.Find(x => x.name == name);
+		if (o == null) {
+			Console.WriteLine("no object " + name + " in this scene");
+			return;
+		}
 		Console.WriteLine(name + (o.activeSelf ? " shown" : " hidden") + ", tag " + o.tag + ", " + o.transform);
 		foreach (Component c in o.components.Where(c => !(c is Transform))) {
 			Console.WriteLine("  " + c.GetType().Name);
