@@ -67,12 +67,12 @@ public static class Host
 			return;
 		case "set":
 			FieldInfo field = Of(word[1]).GetField(Member(word[1]));
-			field.SetValue(field.IsStatic ? null : Find(field.DeclaringType), Value(word[2], field.FieldType));
+			field.SetValue(field.IsStatic ? null : Scenes.Find(Of(word[1])), Value(word[2], field.FieldType));
 			break;
 		case "enter":
 			GameObject other = new GameObject(word[2]) { tag = word.Length > 3 ? word[3] : "Untagged" };
 			UnityEngine.Object.Destroy(other, 0);
-			Engine.Send((MonoBehaviour)Find(Of(word[1] + ".")), "OnTriggerEnter", other.AddComponent<Collider>());
+			Engine.Send((MonoBehaviour)Scenes.Find(Of(word[1] + ".")), "OnTriggerEnter", other.AddComponent<Collider>());
 			break;
 		case "prefs":
 			foreach (string pref in PlayerPrefs.Lines())
@@ -83,7 +83,7 @@ public static class Host
 			return;
 		default:
 			MethodInfo method = Of(word[0]).GetMethods().First(m => m.Name == Member(word[0]) && m.GetParameters().Length == word.Length - 1);
-			method.Invoke(method.IsStatic ? null : Find(method.DeclaringType), method.GetParameters().Select((p, i) => Value(word[i + 1], p.ParameterType)).ToArray());
+			method.Invoke(method.IsStatic ? null : Scenes.Find(Of(word[0])), method.GetParameters().Select((p, i) => Value(word[i + 1], p.ParameterType)).ToArray());
 			break;
 		}
 		Step();
@@ -99,11 +99,6 @@ public static class Host
 	static string Member(string name)
 	{
 		return name.Substring(name.LastIndexOf('.') + 1);
-	}
-
-	static Component Find(Type type)
-	{
-		return Engine.scene.Select(o => o.GetComponent(type)).First(c => c != null);
 	}
 
 	static object Value(string text, Type type)

@@ -28,6 +28,12 @@ public static class Scenes
 		return Engine.scene.Find(o => o.name == name) ?? new GameObject(name);
 	}
 
+	// The scene's first component of that type, on any object.
+	public static Component Find(Type type)
+	{
+		return Engine.scene.Select(o => o.GetComponent(type)).FirstOrDefault(c => c != null);
+	}
+
 	static Component Add(string name, Type type)
 	{
 		return Obj(name).GetComponent(type) ?? Obj(name).AddComponent(type);
@@ -82,7 +88,7 @@ public static class Scenes
 		if (type == typeof(GameObject))
 			return Obj(name);
 		if (type.Assembly == typeof(LiveMenu).Assembly)
-			return Engine.scene.Select(o => o.GetComponent(type)).FirstOrDefault(c => c != null);
+			return Find(type);
 		if (typeof(Component).IsAssignableFrom(type))
 			return Add(name, type);
 		if (typeof(Texture).IsAssignableFrom(type))

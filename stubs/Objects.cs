@@ -9,7 +9,7 @@ namespace UnityEngine
 	{
 		public string name;
 
-		// Removes the object (a GameObject from its scene, a component from its object) after t seconds of game time.
+		// Removes a GameObject from its scene after t seconds of game time.
 		public static void Destroy(Object obj, float t)
 		{
 			Engine.Later(null, null, obj, t);

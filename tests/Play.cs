@@ -59,7 +59,7 @@ public abstract class Play : IDisposable
 
 	protected static T Get<T>() where T : Component
 	{
-		return Engine.scene.Select(o => o.GetComponent<T>()).First(c => c != null);
+		return (T)Scenes.Find(typeof(T));
 	}
 
 	protected static string Text(string name)
