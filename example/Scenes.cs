@@ -1,5 +1,5 @@
 // The example host's scene setup, the part of Unity's scene files: it builds each scene's objects and links
-// their fields. Scene 0 is the main menu; 1-8, 10 and 11 are levels and 9 the practice.
+// their fields. Scene 0 is the main menu; 1-8 and 10-12 are levels and 9 the practice.
 using System;
 using System.Collections.Generic;
 using System.Linq;

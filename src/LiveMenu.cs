@@ -838,6 +838,8 @@ public class LiveMenu : MonoBehaviour {
             Loading = Application.LoadLevelAsync (10);
         } else if (levelCount == 9) {
             Loading = Application.LoadLevelAsync (11);
+        } else if (levelCount == 10) {
+            Loading = Application.LoadLevelAsync (12);
         }
         if (PlayerPrefs.GetString ("adsBlock") != "yes") {
             PlayerPrefs.SetInt ("loading", 1); PlayerPrefs.Save ();
@@ -952,7 +954,7 @@ public class LiveMenu : MonoBehaviour {
         }
         levelCount = 10;
         loadingImg.SetActive (true);
-        levelCount = 10;
+        Invoke ("loading", 2f);
     }//Other Buttons end..........
 
     public IEnumerator Load() {

@@ -134,14 +134,15 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void SeenStoryLoadsLevelOneAndLevelTenOnlyShowsTheLoadingImage()
+	public void SeenStoryLoadsLevelOneAndLevelTenLoadsSceneTwelve()
 	{
 		PlayerPrefs.SetString("pehliBar", "han");
 		Start(0);
-		Do("LiveMenu.levelLoad10", "wait 3");
-		Assert.True(Shown("loadingImg") && Application.loadedLevel == 0);
 		Do("LiveMenu.StoryFunc", "wait 2.5");
 		Assert.Equal(1, Application.loadedLevel);
+		Start(0);
+		Do("LiveMenu.levelLoad10", "wait 2.5");
+		Assert.Equal(12, Application.loadedLevel);
 	}
 
 	[Fact]
