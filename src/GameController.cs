@@ -510,8 +510,8 @@ public class GameController : MonoBehaviour
 			levelComplete = true;
 		}
 
-		// Saved arrows below 24 are raised to 24 here but to 12 in restart(). For example, saved
-		// 10 gives 24 on next and 12 on restart; saved 30 is kept by both.
+		// Saved arrows below 24 are raised to 24 here; restart() raises those below 12 to 12. For
+		// example, saved 10 gives 24 on next and 12 on restart; saved 30 is kept by both.
 		if (PlayerPrefs.GetInt ("noOfArrowss") <24) {
 						StatsControl.noOfArrows=24;
 			PlayerPrefs.SetInt ("noOfArrowss",StatsControl.noOfArrows);
@@ -552,7 +552,7 @@ public class GameController : MonoBehaviour
 				} else
 						Application.LoadLevel (Application.loadedLevel);
 
-		if (PlayerPrefs.GetInt ("noOfArrowss") <24) {
+		if (PlayerPrefs.GetInt ("noOfArrowss") <12) {
 						StatsControl.noOfArrows=12;
 			PlayerPrefs.SetInt ("noOfArrowss",StatsControl.noOfArrows);
 						PlayerPrefs.Save ();
@@ -604,8 +604,8 @@ public class GameController : MonoBehaviour
 		pauseDialog.SetActive(false);
 		pausebtn.SetActive(true);
 		storebtn.SetActive(true);
-		// Shown whatever weapon is selected.
-		zoombtn.SetActive(true);
+		// Shown only with the bow, as weaponChange does.
+		zoombtn.SetActive(FireButton.bowSelected);
 
 		if(!FireButton.enableHorse)
 			weaponbtn.SetActive(true);

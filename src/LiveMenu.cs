@@ -172,6 +172,7 @@ public class LiveMenu : MonoBehaviour {
     }
     
     public void SettingsClose() {
+        isSetting = false;
         menuBtns.SetActive (true);
         playerCam.SetActive (true);
         settingPanel.SetActive (false);
@@ -256,6 +257,7 @@ public class LiveMenu : MonoBehaviour {
             }
         }
         if (Input.GetKeyUp (KeyCode.Escape) && isSetting == myBool) {
+            isSetting = false;
             menuBtns.SetActive(true);
             playerCam.SetActive (true);
             settingPanel.SetActive(false);
@@ -437,7 +439,7 @@ public class LiveMenu : MonoBehaviour {
             level9clear.SetActive(true);
             level9.SetActive(false);
             level9hover.SetActive (false);
-            if (PlayerPrefs.GetString ("LEVEL10") == "false" && ishover) {
+            if (PlayerPrefs.GetString ("LEVEL11") != "true" && ishover) {
                 level10normal ();
             }
         }
