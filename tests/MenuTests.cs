@@ -131,18 +131,18 @@ public class MenuTests : Play
 		Assert.Equal(0.255f, Obj("LoadingBarFG").transform.localScale.x, 3);
 		Do("wait 0.2");
 		Assert.Equal(10, Application.loadedLevel);
+		Start(0);
+		Do("LiveMenu.levelLoad10", "wait 2.5");
+		Assert.Equal(12, Application.loadedLevel);
 	}
 
 	[Fact]
-	public void SeenStoryLoadsLevelOneAndLevelTenLoadsSceneTwelve()
+	public void SeenStoryLoadsLevelOne()
 	{
 		PlayerPrefs.SetString("pehliBar", "han");
 		Start(0);
 		Do("LiveMenu.StoryFunc", "wait 2.5");
 		Assert.Equal(1, Application.loadedLevel);
-		Start(0);
-		Do("LiveMenu.levelLoad10", "wait 2.5");
-		Assert.Equal(12, Application.loadedLevel);
 	}
 
 	[Fact]
