@@ -200,7 +200,6 @@ public class LiveMenu : MonoBehaviour {
     }
     
     public void Update() {
-        bool myBool = true;
         if (Input.GetKeyUp (KeyCode.Escape)) {
             if(!oneImg.activeSelf || !TwoImg.activeSelf || !ThreeImg.activeSelf)
             {
@@ -256,7 +255,7 @@ public class LiveMenu : MonoBehaviour {
                 }
             }
         }
-        if (Input.GetKeyUp (KeyCode.Escape) && isSetting == myBool) {
+        if (Input.GetKeyUp (KeyCode.Escape) && isSetting) {
             isSetting = false;
             menuBtns.SetActive(true);
             playerCam.SetActive (true);
