@@ -17,7 +17,7 @@ public class TriggerToSetScripts : MonoBehaviour
 	/// </summary>
 	public void OnTriggerEnter(Collider other)
 	{
-		if ((other.gameObject).name == "ArcherPlayer" || (other.gameObject).name == "Player")
+		if (other.gameObject.name == "ArcherPlayer" || other.gameObject.name == "Player")
 		{
 			Handlerjs.deadCount = 0;
 			PlayerPrefs.SetInt("deadCounts", Handlerjs.deadCount);

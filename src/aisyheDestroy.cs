@@ -7,7 +7,7 @@ public class aisyheDestroy : MonoBehaviour
 	public void Start()
 	{
 		// Removes this object two seconds after start, whatever else happens.
-		UnityEngine.Object.Destroy(gameObject, 2f);
+		Destroy(gameObject, 2f);
 	}
 	
 	public void Update()

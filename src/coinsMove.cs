@@ -6,7 +6,7 @@ public class coinsMove : MonoBehaviour
 {
 	public void Start()
 	{
-		UnityEngine.Object.Destroy(gameObject, 3f);
+		Destroy(gameObject, 3f);
 	}
 	
 	public void Update()

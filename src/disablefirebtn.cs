@@ -17,7 +17,7 @@ public class disablefirebtn : MonoBehaviour
 	public void OnTriggerEnter(Collider other)
 	{
 		// Only objects tagged Player clear the fire hover texture.
-		if ((other.gameObject).tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			gameController.FireTextureHover = null;
 			Debug.Log("texturennnnnnnnnnnnnnnnnn");
