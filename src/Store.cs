@@ -8,13 +8,13 @@ public class Store : MonoBehaviour {
 	static public int weaponCount = 0;
 	public Text priceText,noEnoughCoins;
 	public bool check=false,check1=false;
-	static public int x;
+	static public int shownItem;
 	public GameObject healthselection, weaponsselection, weaponsselection2, weaponsselection3;
 
 	void Start(){ check = false;
 				check1 = false;
 
-				x = 3;
+				shownItem = 3;
 }
 
 	public virtual void onMediaFinished(bool viewCompleted){
@@ -22,41 +22,41 @@ public class Store : MonoBehaviour {
 			getFree.SetActive(false);
 			storeGrafix.SetActive(true);
 
-			if(x==0){
+			if(shownItem==0){
 				StatsControl.noOfHealthkit++;
 				PlayerPrefs.SetInt ("noOfHealthKit", StatsControl.noOfHealthkit);
 				PlayerPrefs.Save ();
 			}
-			else if(x==1){
+			else if(shownItem==1){
 				StatsControl.noOfArrows+=12;
 				PlayerPrefs.SetInt ("noOfArrowss", StatsControl.noOfArrows);
 				PlayerPrefs.Save ();
 			}
-			else if(x==2){
+			else if(shownItem==2){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				PlayerPrefs.SetString ("axe", "true");
 				PlayerPrefs.Save ();
 			}
-			else if(x==3){
+			else if(shownItem==3){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				PlayerPrefs.SetString ("sword", "true");
 				PlayerPrefs.Save ();
 			}
-			else if(x==4){
+			else if(shownItem==4){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				PlayerPrefs.SetString ("hammer", "true");
 				PlayerPrefs.Save ();
 			}
-			else if(x==5){
+			else if(shownItem==5){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				PlayerPrefs.SetString ("mace", "true");
 				PlayerPrefs.Save ();
 			}
-			else if(x==6){
+			else if(shownItem==6){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				PlayerPrefs.SetString ("skull", "true");
@@ -90,7 +90,7 @@ public class Store : MonoBehaviour {
 		storeCam.SetActive (false);
 		Time.timeScale = 1;
 		}
-		switch (x) {
+		switch (shownItem) {
 		case 0:
 			healthselection.transform.localPosition = new Vector3(-230.0f, -200.3f,0.0f);
 			weaponsselection.transform.localPosition = new Vector3(-239.0f, -216.0f,0.0f);
@@ -335,7 +335,7 @@ public class Store : MonoBehaviour {
 	public virtual void equipedGet(){
 		if (Application.loadedLevel != 4) {
 			equipped.SetActive (true);
-						weaponCount = x;
+						weaponCount = shownItem;
 				}
 
 	}
@@ -453,47 +453,47 @@ public class Store : MonoBehaviour {
 		GameController.isSnipper = false;
 	}
 	public virtual void Buy(){
-		if(x==0 && StatsControl.noOfCoins>=1000){
+		if(shownItem==0 && StatsControl.noOfCoins>=1000){
 				StatsControl.noOfHealthkit++;
 				StatsControl.noOfCoins=StatsControl.noOfCoins-1000;
 				PlayerPrefs.SetInt ("noOfHealthKit", StatsControl.noOfHealthkit);
 				PlayerPrefs.Save ();
 		}
-		else if(x==1 && StatsControl.noOfCoins>=600){
+		else if(shownItem==1 && StatsControl.noOfCoins>=600){
 			StatsControl.noOfArrows+=12;
 			PlayerPrefs.SetInt ("noOfArrowss", StatsControl.noOfArrows);
 			PlayerPrefs.Save ();
 				StatsControl.noOfCoins=StatsControl.noOfCoins-600;
 		}
-		else if(x==2 && StatsControl.noOfCoins>=3000 && PlayerPrefs.GetString("axe")!="true"){
+		else if(shownItem==2 && StatsControl.noOfCoins>=3000 && PlayerPrefs.GetString("axe")!="true"){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				StatsControl.noOfCoins=StatsControl.noOfCoins-3000;
 				PlayerPrefs.SetString ("axe", "true");
 				PlayerPrefs.Save ();
 		}
-		else if(x==3 && StatsControl.noOfCoins>=8000 && PlayerPrefs.GetString("sword")!="true"){
+		else if(shownItem==3 && StatsControl.noOfCoins>=8000 && PlayerPrefs.GetString("sword")!="true"){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				StatsControl.noOfCoins=StatsControl.noOfCoins-8000;
 				PlayerPrefs.SetString ("sword", "true");
 				PlayerPrefs.Save ();
 		}
-		else if(x==4 && StatsControl.noOfCoins>=13000 && PlayerPrefs.GetString("hammer")!="true"){
+		else if(shownItem==4 && StatsControl.noOfCoins>=13000 && PlayerPrefs.GetString("hammer")!="true"){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				StatsControl.noOfCoins=StatsControl.noOfCoins-13000;
 				PlayerPrefs.SetString ("hammer", "true");
 				PlayerPrefs.Save ();
 		}
-		else if(x==5 && StatsControl.noOfCoins>=25000 && PlayerPrefs.GetString("mace")!="true"){
+		else if(shownItem==5 && StatsControl.noOfCoins>=25000 && PlayerPrefs.GetString("mace")!="true"){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				StatsControl.noOfCoins=StatsControl.noOfCoins-25000;
 				PlayerPrefs.SetString ("mace", "true");
 				PlayerPrefs.Save ();
 		}
-		else if(x==6 && StatsControl.noOfCoins>=30000  && PlayerPrefs.GetString("skull")!="true"){
+		else if(shownItem==6 && StatsControl.noOfCoins>=30000  && PlayerPrefs.GetString("skull")!="true"){
 				StatsControl.noOfSwords++;
 				PlayerPrefs.SetInt ("noOfSwords", StatsControl.noOfSwords);
 				StatsControl.noOfCoins=StatsControl.noOfCoins-30000;
@@ -507,37 +507,37 @@ public class Store : MonoBehaviour {
 	}
 	
 	public virtual void healtFunc(){
-			x = 0;
+			shownItem = 0;
 			
 		}
 	public virtual void quiverFunc(){
-		x=1;
+		shownItem=1;
 		
 	}
 	public virtual void axeFunc(){
-			x = 2;
+			shownItem = 2;
 		}
 	public virtual void swordFunc(){
-			x = 3;
+			shownItem = 3;
 		}
 	public virtual void HammerFunc(){
-			x=4;
+			shownItem=4;
 			
 		}
 	public virtual void maceFunc(){
-		x = 5;
+		shownItem = 5;
 		}
 	public virtual void skullFunc(){
-		x = 6;
+		shownItem = 6;
 		}
 	public virtual void LeftBtnFunc(){
-		--x;
-		if(x==-1)
-			x=6;
+		--shownItem;
+		if(shownItem==-1)
+			shownItem=6;
 	}
 	public virtual void RightBtnFunc(){
-		++x;
-		if(x==7)
-			x=0;
+		++shownItem;
+		if(shownItem==7)
+			shownItem=0;
 	}
 }
